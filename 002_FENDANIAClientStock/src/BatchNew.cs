@@ -1,0 +1,20 @@
+namespace FENDANIA.Client.Stock
+{
+    using System.Drawing;
+    using FENDANIA.Library;
+    using FENDANIA.Client.Core;
+
+    /// <summary>
+    /// Uses the template defaults: only the grid and the bottom buttons.
+    /// </summary>
+    public class BatchNew : FormTemplate
+    {
+        public BatchNew()
+        {
+            Name = "BatchNew";
+            Text = (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts["AppCaption"] + " - " + (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts["BatchNewFormCaption"];
+            BackColor = Color.FromArgb(192, 255, 192);
+            MainDataGrid.BackgroundColor = BackColor;
+        }
+    }
+}
