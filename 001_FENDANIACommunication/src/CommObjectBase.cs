@@ -64,6 +64,6 @@ namespace FENDANIA.Communication
             }
         }
 
-        protected Hashtable FParams = new Hashtable();
+        public Hashtable FParams = new Hashtable();
     }
 }

@@ -366,7 +366,7 @@ namespace FENDANIA.Communication
             return (swXMLRequest.ToString());
         }
 
-        public CommandRequest CreateCommandRequest(string Command, string FormID, string ResponseElementName)
+        public CommandRequest CreateCommandRequest(string Command, string FormID = null, string ResponseElementName = null)
         {
             return (new CommandRequest(this, Command, FormID, ResponseElementName));
         }

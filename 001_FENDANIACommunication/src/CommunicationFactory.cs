@@ -11,5 +11,5 @@ namespace FENDANIA.Communication
 	/// <summary>
 	/// Selects which communication channel implementation is used.
 	/// </summary>
-	public enum CommChannelEnum {WS, ICCM}
+	public enum CommChannelEnum {WS, ICCM, ccWebService = WS, ccMessages = ICCM}
 }

@@ -54,5 +54,12 @@ namespace FENDANIA.Communication
         {
             get { return (null); }
         }
+        /// <summary>
+        /// A desktop PC rather than a handheld terminal (Windows CE).
+        /// </summary>
+        public static Boolean DesktopPC
+        {
+            get { return (Environment.OSVersion.Platform != PlatformID.WinCE); }
+        }
     }
 }
