@@ -2,7 +2,6 @@ namespace FENDANIA.Client.Stock
 {
     using System.Windows.Forms;
     using System.Drawing;
-    using FENDANIA.Library;
     using FENDANIA.Client.Core;
 
     /// <summary>

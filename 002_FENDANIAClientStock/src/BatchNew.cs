@@ -1,7 +1,6 @@
 namespace FENDANIA.Client.Stock
 {
     using System.Drawing;
-    using FENDANIA.Library;
     using FENDANIA.Client.Core;
 
     /// <summary>

@@ -4,7 +4,6 @@ namespace FENDANIA.Client.Stock
     using System.Windows.Forms;
     using System.Drawing;
     using System.Data;
-    using FENDANIA.Library;
     using FENDANIA.Client.Core;
 
     /// <summary>

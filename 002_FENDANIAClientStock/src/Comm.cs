@@ -22,7 +22,7 @@ namespace FENDANIA.Client.Stock
 		/// </summary>
 		static Comm()
 		{
-			IsDesktopPC = GUIUtils.DesktopPC;
+			IsDesktopPC = SystemInfo.DesktopPC;
 
 			AppSettings = new NameValueCollection();
 
@@ -76,7 +76,7 @@ namespace FENDANIA.Client.Stock
 
 			// Shows the wait cursor while a request is in progress and restores the default cursor
 			// on every other event type.
-			if (e.commType == eCommType.Start)
+			if (e.commType == eCommType.ctSend)
 			{
 				Cursor.Current = Cursors.WaitCursor;
 			}

@@ -23,7 +23,7 @@ namespace FENDANIA.Client.Stock
       return "";
     }
 
-    public static string GetRowColumnValue(DataSet dataSet, string tableName, string columnName, int row)
+    public static string GetRowColumnValue(DataSet dataSet, string tableName, string columnName, int row = 0)
     {
       return GetRowColumnValue(GetTableDataRow(dataSet, tableName, row), columnName);
     }

@@ -3,6 +3,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using FENDANIA.Client.Core;
+using FENDANIA.Communication;
 
 namespace FENDANIA.Client.Stock
 {
@@ -198,20 +199,7 @@ namespace FENDANIA.Client.Stock
 
     protected override void OnLoad(System.EventArgs e)
     {
-      if (SystemInfo.DesktopPC)
-      {
-        // Centres a 640×480 window; on handhelds the form fills the working area.
-        Left = (Screen.PrimaryScreen.WorkingArea.Width - 640) / 2;
-        Top = (Screen.PrimaryScreen.WorkingArea.Height - 480) / 2;
-      }
-      else
-      {
-        Top = 0;
-        Left = 0;
-        Height = Screen.PrimaryScreen.WorkingArea.Height;
-        Width = Screen.PrimaryScreen.WorkingArea.Width;
-        WindowState = FormWindowState.Maximized;
-      }
+      GUIUtils.FormSetSize(this);
 
       base.OnLoad(e);
 
@@ -319,18 +307,12 @@ namespace FENDANIA.Client.Stock
 
     protected void ControlSetEnabled(Control control, bool enabled)
     {
-      control.Enabled = enabled;
-      control.Refresh();
+      GUIUtils.ControlSetEnabled(control, enabled);
     }
 
     public void TextBoxSetFocus(TextBoxBase textBox)
     {
-      if (textBox.Visible)
-      {
-        textBox.Focus();
-        textBox.SelectAll();
-        textBox.Refresh();
-      }
+      GUIUtils.TextBoxSetFocus(textBox);
     }
 
     string IFunction.Name => base.Name;

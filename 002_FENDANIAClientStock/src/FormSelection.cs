@@ -446,7 +446,7 @@ namespace FENDANIA.Client.Stock {
 
 				// On a desktop PC this form is hidden while the user functions dialog is open. The
 				// finally block shows it again even if that dialog throws.
-				if (FENDANIA.Communication.Comm.IsDesktopPC) {
+				if (Comm.IsDesktopPC) {
 					Hide();
 				}
 
@@ -458,7 +458,7 @@ namespace FENDANIA.Client.Stock {
 			finally {
 				formUserFunctions.Dispose();
 
-				if (FENDANIA.Communication.Comm.IsDesktopPC) {
+				if (Comm.IsDesktopPC) {
 					Show();
 				}
 

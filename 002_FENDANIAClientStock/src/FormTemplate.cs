@@ -4,8 +4,7 @@ namespace FENDANIA.Client.Stock
     using System.Windows.Forms;
     using System.Drawing;
     using System.Data;
-    using FENDANIA.Library;
-    using FENDANIA.Data;
+    using FENDANIA.Communication;
     using FENDANIA.Client.Core;
 
     [System.ComponentModel.DesignerCategory("Form")]

@@ -2,6 +2,7 @@ using System;
 using System.Windows.Forms;
 using System.Data;
 using FENDANIA.Client.Core;
+using FENDANIA.Communication;
 
 namespace FENDANIA.Client.Stock
 {
@@ -187,6 +188,40 @@ namespace FENDANIA.Client.Stock
     public static bool DataGridRowForSelect(DataGrid dataGrid)
     {
       return (dataGrid.DataSource != null) && (dataGrid.VisibleRowCount == 1) && (dataGrid.CurrentRowIndex == 0);
+    }
+
+    public static void FormSetSize(Form form)
+    {
+      if (SystemInfo.DesktopPC)
+      {
+        // Centres a 640×480 window; on handhelds the form fills the working area.
+        form.Left = (Screen.PrimaryScreen.WorkingArea.Width - 640) / 2;
+        form.Top = (Screen.PrimaryScreen.WorkingArea.Height - 480) / 2;
+      }
+      else
+      {
+        form.Top = 0;
+        form.Left = 0;
+        form.Height = Screen.PrimaryScreen.WorkingArea.Height;
+        form.Width = Screen.PrimaryScreen.WorkingArea.Width;
+        form.WindowState = FormWindowState.Maximized;
+      }
+    }
+
+    public static void ControlSetEnabled(Control control, bool enabled)
+    {
+      control.Enabled = enabled;
+      control.Refresh();
+    }
+
+    public static void TextBoxSetFocus(TextBoxBase textBox)
+    {
+      if (textBox.Visible)
+      {
+        textBox.Focus();
+        textBox.SelectAll();
+        textBox.Refresh();
+      }
     }
 
     public static void ShowExceptionMessage(string Message)

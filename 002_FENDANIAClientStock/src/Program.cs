@@ -4,6 +4,7 @@ using System.Reflection;
 using System.Windows.Forms;
 
 using FENDANIA.Client.Core;
+using FENDANIA.Communication;
 
 namespace FENDANIA.Client.Stock
 {
@@ -30,9 +31,9 @@ namespace FENDANIA.Client.Stock
 
         static void OnChangeCommunication(object source, CommEventArgs e)
         {
-            // Any event type other than Begin restores the default cursor, so a failed exchange
+            // Any event type other than ctSend restores the default cursor, so a failed exchange
             // that still raises a non-Begin event also clears the wait cursor.
-            if (e.commType == CommType.Begin) Cursor.Current = Cursors.WaitCursor;
+            if (e.commType == eCommType.ctSend) Cursor.Current = Cursors.WaitCursor;
                                          else Cursor.Current = Cursors.Default;
         }
 
