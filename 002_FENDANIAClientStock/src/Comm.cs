@@ -26,9 +26,8 @@ namespace FENDANIA.Client.Stock
 
 			AppSettings = new NameValueCollection();
 
-			comQI = new FENDANIA.Communication.Communication(
-				"FENDANIA.Client.Stock", 
-				System.Reflection.Assembly.GetExecutingAssembly().GetName().Version.ToString());
+			// The older screens talk through the program's one link to the server.
+			comQI = Program.Core;
 
 			comQI.ChangeCommunicate += new ChangeCommunicationHandler(OnChangeCommunication);
 		}
