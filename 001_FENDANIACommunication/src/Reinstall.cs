@@ -155,7 +155,7 @@ namespace FENDANIA.Communication
                     {
                         XmlDocument xmlConfFile = new XmlDocument();
                         xmlConfFile.XmlResolver = null;
-                        xmlConfFile.Load(sConfigurationFile);
+                        xmlConfFile.LoadXml(File.ReadAllText(sConfigurationFile));
                         XmlNode xmlPrepare = xmlConfFile.SelectSingleNode("//Prepare");
                         if (xmlPrepare != null)
                         {
@@ -174,7 +174,7 @@ namespace FENDANIA.Communication
             {
                 XmlDocument xmlConfFile = new XmlDocument();
                 xmlConfFile.XmlResolver = null;
-                xmlConfFile.Load(sConfigFile);
+                xmlConfFile.LoadXml(File.ReadAllText(sConfigFile));
                 XmlNode xmlRelease = xmlConfFile.SelectSingleNode("//Release");
                 if (xmlRelease != null)
                 {
