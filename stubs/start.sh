@@ -17,6 +17,11 @@ if [ ! -f "$CLIENT" ]; then
     exit 1
 fi
 
+# The forms' Tahoma, where Debian's fonts-wine is installed (see stubs/fonts.conf).
+if [ -d /usr/share/wine/fonts ] && [ -z "$FONTCONFIG_FILE" ]; then
+    export FONTCONFIG_FILE="$PWD/stubs/fonts.conf"
+fi
+
 LOG=$(mktemp "${TMPDIR:-/tmp}/standin.XXXXXX")
 mono "$SERVER" --port "$PORT" >"$LOG" 2>&1 &
 SERVER_PID=$!
