@@ -66,5 +66,18 @@ namespace FENDANIA.Tests
                 Assert.False(UiScript.Core.Connected);
             }
         }
+
+        [Fact]
+        public void AboutShowsTheCaptionAndTheClientRelease()
+        {
+            UiScript script = new UiScript()
+                .On("FormLogin", form => form.Menu.MenuItems[0].MenuItems[0].PerformClick())
+                .Answer(DialogResult.OK)
+                .Exit();
+            script.RunProgram();
+            Assert.StartsWith("FENDANIA WMS", script.Dialogs[0]);
+            Assert.Contains("Client: " + typeof(FormLogin).Assembly.GetName().Version, script.Dialogs[0]);
+            Assert.DoesNotContain("Server:", script.Dialogs[0]);
+        }
     }
 }
