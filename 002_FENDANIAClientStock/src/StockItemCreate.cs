@@ -118,9 +118,11 @@ namespace FENDANIA.Client.Stock
 			this.GUIEnabled = false;
 			try
 			{
-				// The current UI values are pushed into Data before loading, so LoadFunctionData
-				// sees the operator's edits, not older values.
-				this.SetUIToData();
+				// The current UI values are pushed into Data before a reload, so LoadFunctionData
+				// sees the operator's edits, not older values. The first load keeps the values that
+				// the workflow handed in, as the boxes are still empty then.
+				if (mode != LoadDataMode.AfterInitialization)
+					this.SetUIToData();
 
 				Program.Core.LoadFunctionData(this, mode);
 

@@ -169,11 +169,6 @@ namespace StandIn
                     break;
                 case "StockItemCreate.LoadData":
                     a.Set("GoodsName", Goods(BatchItem(r)).Get("Name"));
-                    // The screen sends its empty boxes before its first load: the scanned code comes back here.
-                    if (r["LoadDataMode"] == "AfterInitialization")
-                    {
-                        a.Set("SeriesBarCode", r["ScannedBarCode"]);
-                    }
                     foreach (string flag in RequireFlags)
                     {
                         a.Set(flag, Goods(BatchItem(r)).Flag(flag));
@@ -309,7 +304,7 @@ namespace StandIn
             }
             Carry(r, a);
             a.Set("NextFunction", "StockItemCreate").Set("FunctionResult", "Continue").Set("GoodsName", goods.Get("Name"))
-                .Set("SeriesBarCode", r["BarCode"]).Set("ScannedBarCode", r["BarCode"]);
+                .Set("SeriesBarCode", r["BarCode"]);
             foreach (string flag in RequireFlags)
             {
                 a.Set(flag, goods.Flag(flag));

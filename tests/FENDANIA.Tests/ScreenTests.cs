@@ -167,12 +167,13 @@ namespace FENDANIA.Tests
         public void StockItemCreateNeedsItsRequiredFields()
         {
             bool enabledWithoutCharge = true, enabledWithCharge = false;
-            string goods = null;
+            string goods = null, scanned = null;
             UiScript script = StartBatch(LoggedIn(), 0)
                 .On("BatchProcessing", form => Click(form, "Next", 0))
                 .On("StockItemSelect", form => Scan(form, "2999000000001"))
                 .On("StockItemCreate", form =>
                 {
+                    scanned = UiScript.Find<TextBox>(form, "textBoxBarcode").Text;
                     enabledWithoutCharge = UiScript.Find<Button>(form, "Next").Enabled;
                     UiScript.Find<TextBox>(form, "textBoxCharge").Text = "W2701";
                     enabledWithCharge = UiScript.Find<Button>(form, "Next").Enabled;
@@ -186,6 +187,7 @@ namespace FENDANIA.Tests
                 .On("StockItemCreate", form => Click(form, "Back"))
                 .On("StockItemSelect", form => Click(form, "Back"));
             BreakAndExit(script).RunProgram();
+            Assert.Equal("2999000000001", scanned);
             Assert.False(enabledWithoutCharge);
             Assert.True(enabledWithCharge);
             Assert.Equal("W2701", goods);
