@@ -46,11 +46,12 @@ namespace FENDANIA.Client.Stock
 
 					XmlNodeList list = doc.GetElementsByTagName("appSettings");
 
-					// Each child of every appSettings element must carry key and value attributes;
-					// a missing one throws and skips the remaining entries.
+					// Each element inside every appSettings element must carry key and value
+					// attributes; a missing one throws and skips the remaining entries. Comments
+					// are not entries.
 					foreach (XmlNode node in list)
 					{
-						foreach (XmlNode childnode in node.ChildNodes) 
+						foreach (XmlNode childnode in node.SelectNodes("*")) 
 						{
 							// Add appends rather than replaces, so a repeated key keeps all
 							// values, joined with commas when read by name.

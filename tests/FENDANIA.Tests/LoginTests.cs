@@ -1,3 +1,4 @@
+using System.IO;
 using System.Windows.Forms;
 using FENDANIA.Client.Stock;
 using StandIn;
@@ -26,6 +27,24 @@ namespace FENDANIA.Tests
                     .RunProgram();
                 Assert.True(connectedOnFirstScreen);
                 Assert.False(connectedAfter);
+            }
+        }
+
+        [Fact]
+        public void ConfigurationIsReadPastACommentInAppSettings()
+        {
+            string file = Path.GetTempFileName();
+            File.WriteAllText(file, "<configuration><appSettings><!-- the stand-in -->" +
+                                    "<add key=\"CommentedSetting\" value=\"read\" /></appSettings></configuration>");
+            try
+            {
+                new UiScript().Run(() => Comm.LoadConfiguration(file));
+                Assert.Equal("read", Comm.AppSettings["CommentedSetting"]);
+            }
+            finally
+            {
+                File.Delete(file);
+                Comm.AppSettings.Remove("CommentedSetting");
             }
         }
 
