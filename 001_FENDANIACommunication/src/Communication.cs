@@ -396,7 +396,7 @@ namespace FENDANIA.Communication
             try
             {
                 XMLResponse = _Communicate(XMLRequest, cmd.Timeout, out cmd.Response.TotalDuration);
-                if (FIdleTimeout > -1) { FIdleTimer.Enabled = true; }
+                if (FIdleTimeout >= 5000) { FIdleTimer.Enabled = true; }
             }
             catch (Exception ex)
             {

@@ -83,11 +83,17 @@ namespace FENDANIA.Tests
             using (AppServer server = TestServer.Start())
             {
                 List<string> received = new List<string>();
+                int quietPings = 0;
                 new UiScript().Run(() =>
                 {
                     FENDANIA.Communication.Communication communication = Connect(server);
                     communication.IdleTimeout = 5000;
                     communication.CreateCommandRequest("Ping").Execute();
+                    // An idle timeout under five seconds pings never.
+                    FENDANIA.Communication.Communication quiet = Connect(server);
+                    quiet.IdleTimeout = 1000;
+                    quiet.CreateCommandRequest("Ping").Execute();
+                    quiet.ChangeCommunicate += (sender, e) => { if (e.commType == eCommType.ctSend && e.data.Contains("\"Ping\"")) quietPings++; };
                     // Idle in a message loop with a window, as the program is (Mono's timers need one).
                     using (Form idle = new Form())
                     using (System.Windows.Forms.Timer limit = new System.Windows.Forms.Timer { Interval = 15000 })
@@ -102,7 +108,9 @@ namespace FENDANIA.Tests
                         Application.Run(idle);
                     }
                     communication.Disconnect();
+                    quiet.Disconnect();
                 });
+                Assert.Equal(0, quietPings);
                 Assert.StartsWith("ctSend", received[0]);
                 Assert.Contains("Command=\"Ping\"", received[0]);
                 Assert.StartsWith("ctReceive", received[1]);
