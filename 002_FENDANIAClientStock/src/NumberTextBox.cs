@@ -96,7 +96,10 @@ namespace FENDANIA.Client.Stock
       }
       else
       {
-        Quantity = 0;
+        // An empty box counts as 0, clamped like typed text, so the setter does not throw.
+        number = 0;
+        QuantityCorrection(ref number);
+        Quantity = number;
       }
     }
 

@@ -218,6 +218,15 @@ namespace FENDANIA.Tests
         }
 
         [Fact]
+        public void ClearedQuantityFallsBackToTheMinimum()
+        {
+            NumberTextBox quantity = new NumberTextBox { MinimumQuantity = 1 };
+            quantity.Text = "5";
+            quantity.Text = "";
+            Assert.Equal(1m, quantity.Quantity);
+        }
+
+        [Fact]
         public void BatchInfoListsTheScannedBatch()
         {
             string[] goods = null;
