@@ -108,8 +108,10 @@ namespace FENDANIA.Client.Stock
           {
             // Quotes are doubled so that an ID containing ' still forms a valid filter expression.
             DataRow[] foundRows = table.Select("ID = '" + ID.Replace("'", "''") + "'");
+            // The grid lists the table's default view, so the row is looked up in the view.
             if (foundRows.Length > 0)
-              row = table.Rows.IndexOf(foundRows[0]);
+              for (int i = 0; i < table.DefaultView.Count; i++)
+                if (table.DefaultView[i].Row == foundRows[0]) row = i;
           }
         }
         DataGridGoToRow(dataGrid, row);
@@ -165,7 +167,8 @@ namespace FENDANIA.Client.Stock
             DataRow[] foundRows = table.Select("ID = '" + ID.Replace("'", "''") + "'");
             if (foundRows.Length > 0)
             {
-              row = table.Rows.IndexOf(foundRows[0]);
+              for (int i = 0; i < table.DefaultView.Count; i++)
+                if (table.DefaultView[i].Row == foundRows[0]) row = i;
             }
           }
         }
