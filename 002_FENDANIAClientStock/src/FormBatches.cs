@@ -682,6 +682,7 @@ namespace FENDANIA.Client.Stock
             this.Controls.Add(this.buttonBack);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
+            this.Menu = this.mainMenu1;
             this.Name = "FormBatches";
             this.Text = "FENDANIA - Seznam dávek";
             this.Load += new System.EventHandler(this.FormBatches_Load);

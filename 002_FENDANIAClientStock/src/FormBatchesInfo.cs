@@ -1574,6 +1574,7 @@ namespace FENDANIA.Client.Stock
             this.Controls.Add(this.buttonStock);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.KeyPreview = true;
+            this.Menu = this.mainMenu1;
             this.Name = "FormBatchesInfo";
             this.Text = "QI - Informace o dávce";
             this.Load += new System.EventHandler(this.FormBatchesInfo_Load);

@@ -1480,6 +1480,7 @@ namespace FENDANIA.Client.Stock
 			this.Controls.Add(this.labelBarcode);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.KeyPreview = true;
+			this.Menu = this.mainMenu1;
 			this.Name = "FormGoodsInfo";
 			this.Text = "FENDANIA - Informace o skladové zásobě";
 			this.Load += new System.EventHandler(this.FormGoodsInfo_Load);

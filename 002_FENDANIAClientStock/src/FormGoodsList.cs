@@ -694,6 +694,7 @@ namespace FENDANIA.Client.Stock
 			this.Controls.Add(this.buttonBack);
 			this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
 			this.KeyPreview = true;
+			this.Menu = this.mainMenu1;
 			this.Name = "FormGoodsList";
 			this.Text = "QI - Katalog zboží";
 			this.Load += new System.EventHandler(this.FormGoodsInfo_Load);

@@ -756,6 +756,7 @@ namespace FENDANIA.Client.Stock {
 			this.Controls.Add(this.buttonUserFunctions);
 			this.Icon = ((Icon)(resources.GetObject("$this.Icon")));
 			this.KeyPreview = true;
+			this.Menu = this.mainMenu1;
 			this.Name = "FormSelection";
 			this.Text = "FENDANIA - Výběr množství";
 			this.Load += new EventHandler(this.FormSelection_Load);

@@ -623,6 +623,7 @@ namespace FENDANIA.Client.Stock
 			this.Controls.Add(this.buttonBack);
 			this.Icon = ((System.Drawing.Icon)(rm.GetObject("$this.Icon")));
 			this.KeyPreview = true;
+			this.Menu = this.mainMenu1;
 			this.Name = "FormUserFunctions";
 			this.Text = "FENDANIA - Uživatelské funkce";
 			this.Load += new System.EventHandler(this.FormUserFunctions_Load);
