@@ -741,10 +741,20 @@ namespace FENDANIA.Client.Stock
 
                 if (this.dataSetGoods.Tables.Contains("StockItem") && (this.dataGridGoods.CurrentRowIndex >= 0))
                 {
-                    // The goods ID comes from Goods row 0, while the stock item comes from the
-                    // grid's current row in the StockItem view.
-                    fUserFunctions.sGoodsID = this.dataSetGoods.Tables["Goods"].Rows[0]["ID"].ToString();
-                    fUserFunctions.sStockItemID = this.dataSetGoods.Tables["StockItem"].DefaultView[this.dataGridGoods.CurrentRowIndex].Row["ID"].ToString();
+                    if (this.ftFormType == eFormType.ftInfoPlace)
+                    {
+                        // In place view the grid lists the goods, and the detail grid the current
+                        // goods' stock items.
+                        fUserFunctions.sGoodsID = DataUtils.GetRowColumnValue(GUIUtils.DataGridActiveDataRow(this.dataGridGoods), "ID");
+                        fUserFunctions.sStockItemID = DataUtils.GetRowColumnValue(GUIUtils.DataGridActiveDataRow(this.dataGridDetail), "ID");
+                    }
+                    else
+                    {
+                        // The goods ID comes from Goods row 0, while the stock item comes from the
+                        // grid's current row in the StockItem view.
+                        fUserFunctions.sGoodsID = this.dataSetGoods.Tables["Goods"].Rows[0]["ID"].ToString();
+                        fUserFunctions.sStockItemID = this.dataSetGoods.Tables["StockItem"].DefaultView[this.dataGridGoods.CurrentRowIndex].Row["ID"].ToString();
+                    }
                 }
 
                 if (Comm.IsDesktopPC)
