@@ -183,7 +183,14 @@ namespace FENDANIA.Client.Stock
 					c.SetParam("ExpireDate", sExpireDate);
 					c.SetParam("Charge",     sCharge);
 					c.SetParam("CheckRequired",  "1");
-					c.Execute();
+					DataSet DS = new DataSet();
+					c.Execute().SetDataSet(DS);
+
+					// The series and its expiry ratio come from the StockItem row of the answer, as after a scan.
+					DataRow dataRow = DataUtils.GetTableDataRow(DS,"StockItem",0);
+					sSeriesID     = DataUtils.GetRowColumnValue(dataRow,"SeriesID");
+					sExpireRatio  = DataUtils.GetRowColumnValue(dataRow,"ExpireRatio");
+					sExpireRatioState = DataUtils.GetRowColumnValue(dataRow,"ExpireRatioState");
 
 					DialogResult = DialogResult.OK;
 				}
