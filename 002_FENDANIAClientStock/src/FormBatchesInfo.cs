@@ -1146,9 +1146,9 @@ namespace FENDANIA.Client.Stock
                 if (dataSetBatchesInfo.Tables.Contains("Item") &&
                     dataGridBatchesInfo.CurrentRowIndex >= 0)
                 {
-                    xForm.sGoodsID = System.Convert.ToString(dataSetBatchesInfo.Tables["Item"].Rows[dataGridBatchesInfo.CurrentRowIndex]["GoodsID"]);
+                    xForm.sGoodsID = System.Convert.ToString(dataSetBatchesInfo.Tables["Item"].DefaultView[dataGridBatchesInfo.CurrentRowIndex].Row["GoodsID"]);
                     if (dataSetBatchesInfo.Tables["Item"].Columns.Contains("ID"))
-                        xForm.sBatchItemID = System.Convert.ToString(dataSetBatchesInfo.Tables["Item"].Rows[dataGridBatchesInfo.CurrentRowIndex]["ID"]);
+                        xForm.sBatchItemID = System.Convert.ToString(dataSetBatchesInfo.Tables["Item"].DefaultView[dataGridBatchesInfo.CurrentRowIndex].Row["ID"]);
                 }
 
                 // pouze pokud je sender CommandResponse, tak se do formuláře přeberou informace z funkce

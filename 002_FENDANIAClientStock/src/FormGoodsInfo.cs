@@ -409,9 +409,9 @@ namespace FENDANIA.Client.Stock
 				// the detail grid shows a separate table holding only the current goods' items.
 				DataTable dataDetailFilter = this.dataSetGoods.Tables["StockItem"].Clone();
 
-				// The grid's current row index is used as the index into Goods.Rows. This assumes
-				// the grid lists Goods rows in table order.
-				DataRow [] parentGoods = this.dataSetGoods.Tables["Goods"].Rows[this.dataGridGoods.CurrentRowIndex].GetChildRows("Goods_StockItem");
+				// The grid's current row index is used as the index into the Goods view, which
+				// the grid lists.
+				DataRow [] parentGoods = this.dataSetGoods.Tables["Goods"].DefaultView[this.dataGridGoods.CurrentRowIndex].Row.GetChildRows("Goods_StockItem");
 				foreach (DataRow childRow in parentGoods)
 				{
 					dataDetailFilter.ImportRow(childRow);

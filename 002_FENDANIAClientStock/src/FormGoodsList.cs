@@ -102,10 +102,9 @@ namespace FENDANIA.Client.Stock
 			{
 				if (dataGridGoods.CurrentRowIndex >= 0)
 				{
-					// The row index is used directly against the table rows, so this assumes the
-					// grid shows the "Goods" table unsorted; selection does not happen when no row
-					// is current (-1).
-					sSelectedGoodsID = dataSetGoods.Tables["Goods"].Rows[dataGridGoods.CurrentRowIndex]["ID"].ToString();
+					// The row index is used against the table's view, as the grid shows it, sorted
+					// or not; selection does not happen when no row is current (-1).
+					sSelectedGoodsID = dataSetGoods.Tables["Goods"].DefaultView[dataGridGoods.CurrentRowIndex].Row["ID"].ToString();
 					this.DialogResult = DialogResult.OK;
 				}
 			}
@@ -270,7 +269,7 @@ namespace FENDANIA.Client.Stock
 				// user functions run for the batch alone.
 				if (dataSetGoods.Tables.Contains("Goods") && dataGridGoods.CurrentRowIndex >= 0)
 				{
-					formUserFunctions.sGoodsID = dataSetGoods.Tables["Goods"].Rows[this.dataGridGoods.CurrentCell.RowNumber]["ID"].ToString();
+					formUserFunctions.sGoodsID = dataSetGoods.Tables["Goods"].DefaultView[this.dataGridGoods.CurrentCell.RowNumber].Row["ID"].ToString();
 				}
 				if (Comm.IsDesktopPC)
 				{
