@@ -6,7 +6,7 @@
 cd "$(dirname "$0")/.." || exit 1
 
 SERVER=stubs/StandInServer/bin/Debug/net48/FENDANIA.StandInServer.exe
-CLIENT=002_FENDANIAClientStock/bin/Debug/net48/FENDANIA.Client.Stock.exe
+CLIENT=FENDANIA.Client.Stock/bin/Debug/net48/FENDANIA.Client.Stock.exe
 PORT=8090
 if [ ! -f "$SERVER" ]; then
     echo "start.sh: $SERVER is missing; build it: dotnet build FENDANIA.sln" >&2
