@@ -57,7 +57,7 @@ namespace FENDANIA.Client.Stock
       e.Handled =
         !char.IsControl(e.KeyChar) && !char.IsDigit(e.KeyChar) &&
         (
-          ((e.KeyChar == '.' || e.KeyChar == ',') && (MaxDecimalDigits > 0) && (Text.IndexOf('.') < 0)) == false
+          !((e.KeyChar == '.' || e.KeyChar == ',') && (MaxDecimalDigits > 0) && (Text.IndexOf('.') < 0))
         );
     }
 

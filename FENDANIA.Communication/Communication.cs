@@ -93,7 +93,7 @@ namespace FENDANIA.Communication
 
         private Boolean _Connected
         {
-            get { return (!(FSessionID == null)); }
+            get { return (FSessionID != null); }
         }
         public bool AllowReconnect
         {
@@ -331,7 +331,7 @@ namespace FENDANIA.Communication
                     throw ex;
                 }
             }
-            CallDuration = (Int32)((TimeSpan)(dtEnd - dtStart)).TotalMilliseconds;
+            CallDuration = (Int32)(dtEnd - dtStart).TotalMilliseconds;
             return (XMLResponse);
         }
 
