@@ -109,7 +109,7 @@ namespace FENDANIA.Client.Core
             }
         }
 
-        private static void ExecututeScript(XmlNodeList xmlOperations)
+        private static void ExecuteScript(XmlNodeList xmlOperations)
         {
             for (int iOp = 0; iOp < xmlOperations.Count; iOp++)
                 switch (xmlOperations.Item(iOp).Name)
@@ -175,7 +175,7 @@ namespace FENDANIA.Client.Core
                         xmlConfigItem.Load(sConfigFileName);
                         XmlNode xmlPrepare = xmlConfigItem.SelectSingleNode("//Prepare");
                         if (xmlPrepare != null)
-                            ExecututeScript(xmlPrepare.ChildNodes);
+                            ExecuteScript(xmlPrepare.ChildNodes);
 
                         MoveFile(sConfigFileName, sUpdatePath + "FENDANIA.Client.Stock.Reinstall.config");
                     }
@@ -200,7 +200,7 @@ namespace FENDANIA.Client.Core
 
                 XmlNode xmlScript = xmlConfigItem.SelectSingleNode("//Installation");
                 if (xmlScript != null)
-                    ExecututeScript(xmlScript.ChildNodes);
+                    ExecuteScript(xmlScript.ChildNodes);
 
                 return true;
             }
@@ -210,14 +210,14 @@ namespace FENDANIA.Client.Core
 
         public static void StartLoader()
         {
-            String sProccessName = GetFullPath(@"~\FENDANIA.Client.Stock.Loader.exe");
+            String sLoaderPath = GetFullPath(@"~\FENDANIA.Client.Stock.Loader.exe");
 
-            if (!File.Exists(sProccessName))
-                throw new Exception(sProccessName + " is not found.");
+            if (!File.Exists(sLoaderPath))
+                throw new Exception(sLoaderPath + " is not found.");
 
-            int iParRetryProcessId = Process.GetCurrentProcess().Id;
+            int iProcessId = Process.GetCurrentProcess().Id;
 
-            Process.Start(sProccessName, "-proc " + iParRetryProcessId.ToString());
+            Process.Start(sLoaderPath, "-proc " + iProcessId.ToString());
         }
     }
 }

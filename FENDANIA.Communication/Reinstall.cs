@@ -83,7 +83,7 @@ namespace FENDANIA.Communication
                 fs.Close();
             }
         }
-        private static void ExecututeScript(XmlNodeList xmlOperations)
+        private static void ExecuteScript(XmlNodeList xmlOperations)
         {
             for (Int32 i = 0; i < xmlOperations.Count; i++)
             {
@@ -159,7 +159,7 @@ namespace FENDANIA.Communication
                         XmlNode xmlPrepare = xmlConfFile.SelectSingleNode("//Prepare");
                         if (xmlPrepare != null)
                         {
-                            ExecututeScript(xmlPrepare.ChildNodes);
+                            ExecuteScript(xmlPrepare.ChildNodes);
                         }
                         MoveFile(sConfigurationFile, sUpdatePath + "FENDANIA.Client.Stock.Reinstall.config");
                     }
@@ -183,7 +183,7 @@ namespace FENDANIA.Communication
                 XmlNode xmlInstallation = xmlConfFile.SelectSingleNode("//Installation");
                 if (xmlInstallation != null)
                 {
-                    ExecututeScript(xmlInstallation.ChildNodes);
+                    ExecuteScript(xmlInstallation.ChildNodes);
                 }
                 return (true);
             }
