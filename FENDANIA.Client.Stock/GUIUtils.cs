@@ -132,12 +132,12 @@ namespace FENDANIA.Client.Stock
         dataGrid.TableStyles[0].MappingName = "Record";
       }
       dataGrid.TableStyles[0].GridColumnStyles.Clear();
-      DataGridTextBoxColumn control;
+      DataGridTextBoxColumn column;
       if (tableColumns != null)
       {
         foreach (DataRow dataRow in tableColumns.Rows)
         {
-          control = new DataGridTextBoxColumn()
+          column = new DataGridTextBoxColumn()
           {
             HeaderText = dataRow["Label"].ToString(),
             MappingName = dataRow["FieldName"].ToString(),
@@ -146,9 +146,9 @@ namespace FENDANIA.Client.Stock
           // An empty Width keeps the default column width; non-numeric text throws.
           if (!string.IsNullOrEmpty(dataRow["Width"].ToString()))
           {
-            control.Width = int.Parse(dataRow["Width"].ToString());
+            column.Width = int.Parse(dataRow["Width"].ToString());
           }
-          dataGrid.TableStyles[0].GridColumnStyles.Add(control);
+          dataGrid.TableStyles[0].GridColumnStyles.Add(column);
         }
       }
     }

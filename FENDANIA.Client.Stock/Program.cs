@@ -31,8 +31,8 @@ namespace FENDANIA.Client.Stock
 
         static void OnChangeCommunication(object source, CommEventArgs e)
         {
-            // Any event type other than ctSend restores the default cursor, so a failed exchange
-            // that still raises a non-Begin event also clears the wait cursor.
+            // Any event type other than ctSend restores the default cursor, so a failed exchange,
+            // which raises ctError, also clears the wait cursor.
             if (e.commType == eCommType.ctSend) Cursor.Current = Cursors.WaitCursor;
                                          else Cursor.Current = Cursors.Default;
         }
