@@ -12,7 +12,7 @@ namespace FENDANIA.Client.Stock
         public BatchInfo()
         {
             Name = @"BatchInfo";
-            Text = (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"AppCaption"] + @" - " + (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"BatchInfoCaption"];
+            Text = (string)Program.Core.UITexts[@"AppCaption"] + @" - " + (string)Program.Core.UITexts[@"BatchInfoCaption"];
             BackColor = Color.FromArgb(192, 224, 255);
             MainDataGrid.BackgroundColor = BackColor;
             infoPanel.BackColor = Color.FromArgb(0, 64, 192);

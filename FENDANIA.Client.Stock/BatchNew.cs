@@ -11,7 +11,7 @@ namespace FENDANIA.Client.Stock
         public BatchNew()
         {
             Name = "BatchNew";
-            Text = (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts["AppCaption"] + " - " + (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts["BatchNewFormCaption"];
+            Text = (string)Program.Core.UITexts["AppCaption"] + " - " + (string)Program.Core.UITexts["BatchNewFormCaption"];
             BackColor = Color.FromArgb(192, 255, 192);
             MainDataGrid.BackgroundColor = BackColor;
         }

@@ -12,7 +12,7 @@ namespace FENDANIA.Client.Stock
         public BatchProcessing()
         {
             Name = @"BatchProcessing";
-            Text = (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"AppCaption"] + @" - " + (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"BatchProcessingCaption"];
+            Text = (string)Program.Core.UITexts[@"AppCaption"] + @" - " + (string)Program.Core.UITexts[@"BatchProcessingCaption"];
             BackColor = Color.FromArgb(255, 192, 192);
             MainDataGrid.BackgroundColor = BackColor;
             infoPanel.BackColor = Color.IndianRed;
@@ -28,7 +28,7 @@ namespace FENDANIA.Client.Stock
         /// </summary>
         protected override void BackButtonClick(object sender, EventArgs e)
         {
-            if (GUIUtils.ShowConfirmDialog(string.Format(@"{0}", ((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"BreakBatchDialog"]), this))
+            if (GUIUtils.ShowConfirmDialog(string.Format(@"{0}", Program.Core.UITexts[@"BreakBatchDialog"]), this))
             {
                 ControlClick(sender, e);
             }
@@ -40,7 +40,7 @@ namespace FENDANIA.Client.Stock
         /// </summary>
         protected override void FinishButtonClick(object sender, EventArgs e)
         {
-            if (GUIUtils.ShowConfirmDialog(string.Format(@"{0}", ((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"FinishBatchDialog"]), this)) base.FinishButtonClick(sender, e);
+            if (GUIUtils.ShowConfirmDialog(string.Format(@"{0}", Program.Core.UITexts[@"FinishBatchDialog"]), this)) base.FinishButtonClick(sender, e);
         }
     }
 }

@@ -14,10 +14,10 @@ namespace FENDANIA.Client.Stock
         public BatchesList()
         {
             Name = @"BatchesList";
-            Text = (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"AppCaption"] + @" - " + (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"BatchesListCaption"];
+            Text = (string)Program.Core.UITexts[@"AppCaption"] + @" - " + (string)Program.Core.UITexts[@"BatchesListCaption"];
             BackColor = Color.FromArgb(255, 192, 192);
             MainDataGrid.BackgroundColor = BackColor;
-            otherButton.Text = (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"BatchesListOtherButton"] + @" >";
+            otherButton.Text = (string)Program.Core.UITexts[@"BatchesListOtherButton"] + @" >";
             infoPanel.BackColor = Color.IndianRed;
             VisibleInfoPanel = true;
             VisibleFilter = true;
@@ -34,7 +34,7 @@ namespace FENDANIA.Client.Stock
             // The format string comes from the StartBatchDialog UI text and gets three columns of
             // the selected row as arguments.
             if (DATA_ROW != null)
-                if (GUIUtils.ShowConfirmDialog(string.Format(string.Format(@"{0}", ((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"StartBatchDialog"]), DataUtils.GetRowColumnValue(DATA_ROW, @"F222903__11011"), DataUtils.GetRowColumnValue(DATA_ROW, @"F222944__11011"), DataUtils.GetRowColumnValue(DATA_ROW, @"F222947__11011")), this))
+                if (GUIUtils.ShowConfirmDialog(string.Format(string.Format(@"{0}", Program.Core.UITexts[@"StartBatchDialog"]), DataUtils.GetRowColumnValue(DATA_ROW, @"F222903__11011"), DataUtils.GetRowColumnValue(DATA_ROW, @"F222944__11011"), DataUtils.GetRowColumnValue(DATA_ROW, @"F222947__11011")), this))
                 {
                     base.NextButtonClick(sender, e);
                 }

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Drawing;
 using System.Reflection;
 using System.Text;
@@ -48,7 +47,7 @@ namespace FENDANIA.Client.Stock
 
         private static string UIText(string key)
         {
-            return String.Format("{0}", ((Hashtable)Program.Core.UITexts)[key]);
+            return String.Format("{0}", Program.Core.UITexts[key]);
         }
 
         private void ShowProgress(string text)

@@ -84,14 +84,14 @@ namespace FENDANIA.Client.Stock
         public FormTemplate()
         {
             InitializeComponent();
-            this.nextButton.Text = (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"NextButton"] + @" >";
-            this.otherButton.Text = (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"OtherButton"] + @" >";
-            this.backButton.Text = @"< " + (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"BackButton"];
-            this.finishButton.Text = @"< " + (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"FinishButton"];
-            this.userFunctionButton.Text = (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"FunctionButton"];
-            this.reloadButton.Text = (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"ReloadButton"];
-            this.filterButton.Text = (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"FilterButtonAll"];
-            this.barCodeLabel.Text = (string)((FENDANIA.Client.Core.ClientCoreBase)Program.Core).UITexts[@"BarCodeLabel"] + @":";
+            this.nextButton.Text = (string)Program.Core.UITexts[@"NextButton"] + @" >";
+            this.otherButton.Text = (string)Program.Core.UITexts[@"OtherButton"] + @" >";
+            this.backButton.Text = @"< " + (string)Program.Core.UITexts[@"BackButton"];
+            this.finishButton.Text = @"< " + (string)Program.Core.UITexts[@"FinishButton"];
+            this.userFunctionButton.Text = (string)Program.Core.UITexts[@"FunctionButton"];
+            this.reloadButton.Text = (string)Program.Core.UITexts[@"ReloadButton"];
+            this.filterButton.Text = (string)Program.Core.UITexts[@"FilterButtonAll"];
+            this.barCodeLabel.Text = (string)Program.Core.UITexts[@"BarCodeLabel"] + @":";
             BackButton = backButton;
             NextButton = nextButton;
             ReloadButton = reloadButton;
@@ -194,7 +194,7 @@ namespace FENDANIA.Client.Stock
             GUIEnabled = false;
             try
             {
-                CommandResponse RESPONSE = ((FENDANIA.Client.Core.ClientCoreBase)Program.Core).LoadFunctionData(this, mode);
+                CommandResponse RESPONSE = Program.Core.LoadFunctionData(this, mode);
                 DataSet DATA_SET = RESPONSE.FParams.GetDataSet(@"MainDataSet");
                 GUIUtils.DataGridSetColumns(dataGrid, DATA_SET?.Tables[@"Column"]);
                 GUIUtils.DataGridSetDataSource(dataGrid, DATA_SET?.Tables[@"Record"]);

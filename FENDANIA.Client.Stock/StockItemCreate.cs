@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using FENDANIA.Client.Core;
-using System.Collections;
 
 namespace FENDANIA.Client.Stock
 {
@@ -36,19 +35,19 @@ namespace FENDANIA.Client.Stock
 
 			this.Text =
 				String.Format("{0} - {1}",
-				((Hashtable)Program.Core.UITexts)["AppCaption"],
-				((Hashtable)Program.Core.UITexts)["StockItemCreateCaption"]);
+				Program.Core.UITexts["AppCaption"],
+				Program.Core.UITexts["StockItemCreateCaption"]);
 
 			this.BackColor = Color.FromArgb(255, 192, 192);
 
-			this.labelGoodsNameCaption.Text = String.Format("{0}:", ((Hashtable)Program.Core.UITexts)["GoodsNameLabel"]);
-			this.labelExpireCaption.Text = String.Format("{0}:", ((Hashtable)Program.Core.UITexts)["ExpireDateLabel"]);
-			this.labelBarCodeCaption.Text = String.Format("{0}:", ((Hashtable)Program.Core.UITexts)["BarCodeLabel"]);
-			this.labelChargeCaption.Text = String.Format("{0}:", ((Hashtable)Program.Core.UITexts)["ChargeLabel"]);
-			this.labelSerialNumberCaption.Text = String.Format("{0}:", ((Hashtable)Program.Core.UITexts)["SerialNumberLabel"]);
-			this.backButton.Text = String.Format("< {0}", ((Hashtable)Program.Core.UITexts)["BackButton"]);
-			this.nextButton.Text = String.Format("{0} >", ((Hashtable)Program.Core.UITexts)["NextButton"]);
-			this.userFunctionButton.Text = String.Format("{0}", ((Hashtable)Program.Core.UITexts)["FunctionButton"]);
+			this.labelGoodsNameCaption.Text = String.Format("{0}:", Program.Core.UITexts["GoodsNameLabel"]);
+			this.labelExpireCaption.Text = String.Format("{0}:", Program.Core.UITexts["ExpireDateLabel"]);
+			this.labelBarCodeCaption.Text = String.Format("{0}:", Program.Core.UITexts["BarCodeLabel"]);
+			this.labelChargeCaption.Text = String.Format("{0}:", Program.Core.UITexts["ChargeLabel"]);
+			this.labelSerialNumberCaption.Text = String.Format("{0}:", Program.Core.UITexts["SerialNumberLabel"]);
+			this.backButton.Text = String.Format("< {0}", Program.Core.UITexts["BackButton"]);
+			this.nextButton.Text = String.Format("{0} >", Program.Core.UITexts["NextButton"]);
+			this.userFunctionButton.Text = String.Format("{0}", Program.Core.UITexts["FunctionButton"]);
 			// These assignments register this form's buttons and barcode box with FormBase.
 			this.BackButton = this.backButton;
 			this.NextButton = this.nextButton;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Collections;
 using System.Drawing;
 
 using FENDANIA.Client.Core;
@@ -103,18 +102,18 @@ namespace FENDANIA.Client.Stock
             // Vlastnosti obrazovky
             Name = "StockItemQuantitySelect";
             // Popis obrazovky
-            Text = String.Format("{0} - {1}", ((Hashtable)Program.Core.UITexts)["AppCaption"], ((Hashtable)Program.Core.UITexts)["StockItemQuantitySelectCap"]);
+            Text = String.Format("{0} - {1}", Program.Core.UITexts["AppCaption"], Program.Core.UITexts["StockItemQuantitySelectCap"]);
             BackColor = Color.FromArgb(255, 192, 192);
             // Popisky
-            labelGoodsNameCaption.Text = String.Format("{0}:", ((Hashtable)Program.Core.UITexts)["GoodsNameLabel"]);
-            labelExpireCaption.Text = String.Format("{0}:", ((Hashtable)Program.Core.UITexts)["ExpireDateLabel"]);
-            labelBarCodeCaption.Text = String.Format("{0}:", ((Hashtable)Program.Core.UITexts)["BarCodeLabel"]);
-            labelChargeCaption.Text = String.Format("{0}:", ((Hashtable)Program.Core.UITexts)["ChargeLabel"]);
-            labelSerialNumberCaption.Text = String.Format("{0}:", ((Hashtable)Program.Core.UITexts)["SerialNumberLabel"]);
-            labelQuantityCaption.Text = String.Format("{0}:", ((Hashtable)Program.Core.UITexts)["QuantityLabel"]);
-            backButton.Text = String.Format("< {0}", ((Hashtable)Program.Core.UITexts)["BackButton"]);
-            nextButton.Text = String.Format("{0} >", ((Hashtable)Program.Core.UITexts)["NextButton"]);
-            userFunctionButton.Text = String.Format("{0}", ((Hashtable)Program.Core.UITexts)["FunctionButton"]);
+            labelGoodsNameCaption.Text = String.Format("{0}:", Program.Core.UITexts["GoodsNameLabel"]);
+            labelExpireCaption.Text = String.Format("{0}:", Program.Core.UITexts["ExpireDateLabel"]);
+            labelBarCodeCaption.Text = String.Format("{0}:", Program.Core.UITexts["BarCodeLabel"]);
+            labelChargeCaption.Text = String.Format("{0}:", Program.Core.UITexts["ChargeLabel"]);
+            labelSerialNumberCaption.Text = String.Format("{0}:", Program.Core.UITexts["SerialNumberLabel"]);
+            labelQuantityCaption.Text = String.Format("{0}:", Program.Core.UITexts["QuantityLabel"]);
+            backButton.Text = String.Format("< {0}", Program.Core.UITexts["BackButton"]);
+            nextButton.Text = String.Format("{0} >", Program.Core.UITexts["NextButton"]);
+            userFunctionButton.Text = String.Format("{0}", Program.Core.UITexts["FunctionButton"]);
             // Nastaveni odesilacich tlacitek
             BackButton = backButton;
             NextButton = nextButton;
@@ -200,7 +199,7 @@ namespace FENDANIA.Client.Stock
         {
             // Kontrola zda nebylo zadano vic nez je v internim dokladu
             if (ConfirmBiggerQuantity && (quantityTextBox.Quantity > InputQuantity))
-                if (!ShowConfirmation(String.Format("{0}", ((Hashtable)Program.Core.UITexts)["BiggerQuantityDialog"]))) return;
+                if (!ShowConfirmation(String.Format("{0}", Program.Core.UITexts["BiggerQuantityDialog"]))) return;
             // Pretypovani vystupnich dat
             Quantity = quantityTextBox.Quantity;
             // The quantity is stored before the base handler runs. If the user declines the

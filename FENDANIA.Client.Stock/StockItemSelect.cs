@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Drawing;
 
 using FENDANIA.Client.Core;
@@ -19,7 +18,7 @@ namespace FENDANIA.Client.Stock
             // Vlastnosti obrazovky
             Name = "StockItemSelect";
             // Popis obrazovky
-            Text = String.Format("{0} - {1}", ((Hashtable)Program.Core.UITexts)["AppCaption"], ((Hashtable)Program.Core.UITexts)["StockItemSelectCaption"]);
+            Text = String.Format("{0} - {1}", Program.Core.UITexts["AppCaption"], Program.Core.UITexts["StockItemSelectCaption"]);
             // The item list uses the same pink background as the quantity screen, so every stock
             // screen looks alike.
             BackColor = Color.FromArgb(255, 192, 192);

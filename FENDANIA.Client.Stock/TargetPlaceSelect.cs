@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Drawing;
 
 using FENDANIA.Client.Core;
@@ -19,7 +18,7 @@ namespace FENDANIA.Client.Stock
             // Vlastnosti obrazovky
             Name = "TargetPlaceSelect";
             // Popis obrazovky
-            Text = String.Format("{0} - {1}", ((Hashtable)Program.Core.UITexts)["AppCaption"], ((Hashtable)Program.Core.UITexts)["TargetPlaceSelectCaption"]);
+            Text = String.Format("{0} - {1}", Program.Core.UITexts["AppCaption"], Program.Core.UITexts["TargetPlaceSelectCaption"]);
             // The target place list uses the shared stock screen colour.
             BackColor = Color.FromArgb(255, 192, 192);
             // Barva pozadi panelu tabulky

@@ -1,5 +1,4 @@
 using System;
-using System.Collections;
 using System.Drawing;
 
 using FENDANIA.Client.Core;
@@ -19,7 +18,7 @@ namespace FENDANIA.Client.Stock
             // Vlastnosti obrazovky
             Name = "UserFunctions";
             // Popis obrazovky
-            Text = String.Format("{0} - {1}", ((Hashtable)Program.Core.UITexts)["AppCaption"], ((Hashtable)Program.Core.UITexts)["UserFunctionsCaption"]);
+            Text = String.Format("{0} - {1}", Program.Core.UITexts["AppCaption"], Program.Core.UITexts["UserFunctionsCaption"]);
             // The blue background sets the user function list apart from the pink stock screens.
             BackColor = Color.FromArgb(192, 192, 255);
             // Barva pozadi panelu tabulky
