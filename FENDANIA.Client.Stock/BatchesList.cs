@@ -30,11 +30,11 @@ namespace FENDANIA.Client.Stock
         /// </summary>
         protected override void NextButtonClick(object sender, EventArgs e)
         {
-            DataRow DATA_ROW = GUIUtils.DataGridActiveDataRow(MainDataGrid);
+            DataRow dataRow = GUIUtils.DataGridActiveDataRow(MainDataGrid);
             // The format string comes from the StartBatchDialog UI text and gets three columns of
             // the selected row as arguments.
-            if (DATA_ROW != null)
-                if (GUIUtils.ShowConfirmDialog(string.Format(string.Format(@"{0}", Program.Core.UITexts[@"StartBatchDialog"]), DataUtils.GetRowColumnValue(DATA_ROW, @"F222903__11011"), DataUtils.GetRowColumnValue(DATA_ROW, @"F222944__11011"), DataUtils.GetRowColumnValue(DATA_ROW, @"F222947__11011")), this))
+            if (dataRow != null)
+                if (GUIUtils.ShowConfirmDialog(string.Format(string.Format(@"{0}", Program.Core.UITexts[@"StartBatchDialog"]), DataUtils.GetRowColumnValue(dataRow, @"F222903__11011"), DataUtils.GetRowColumnValue(dataRow, @"F222944__11011"), DataUtils.GetRowColumnValue(dataRow, @"F222947__11011")), this))
                 {
                     base.NextButtonClick(sender, e);
                 }

@@ -217,7 +217,7 @@ namespace FENDANIA.Client.Stock
     protected override void OnClosing(System.ComponentModel.CancelEventArgs e)
     {
       // Closing without a result counts as Back.
-      if (FunctionResult == (FunctionResult.Unknown))
+      if (FunctionResult == FunctionResult.Unknown)
       {
         DialogResult = DialogResult.None;
         BackButtonClick(BackButton, e);

@@ -194,10 +194,10 @@ namespace FENDANIA.Client.Stock
             GUIEnabled = false;
             try
             {
-                CommandResponse RESPONSE = Program.Core.LoadFunctionData(this, mode);
-                DataSet DATA_SET = RESPONSE.FParams.GetDataSet(@"MainDataSet");
-                GUIUtils.DataGridSetColumns(dataGrid, DATA_SET?.Tables[@"Column"]);
-                GUIUtils.DataGridSetDataSource(dataGrid, DATA_SET?.Tables[@"Record"]);
+                CommandResponse response = Program.Core.LoadFunctionData(this, mode);
+                DataSet dataSet = response.FParams.GetDataSet(@"MainDataSet");
+                GUIUtils.DataGridSetColumns(dataGrid, dataSet?.Tables[@"Column"]);
+                GUIUtils.DataGridSetDataSource(dataGrid, dataSet?.Tables[@"Record"]);
 
                 if (VisibleInfoPanel)
                 {
