@@ -16,8 +16,8 @@ namespace FENDANIA.Client.Stock
         private Label labelQuantityCaption;
         private Label labelGoodsMU;
         private NumberTextBox quantityTextBox;
-        private Button incButton;
         private Button decButton;
+        private Button incButton;
         private Panel panelNote;
         private Label labelExpire;
         private Label labelExpireCaption;
@@ -126,8 +126,8 @@ namespace FENDANIA.Client.Stock
             // The edit box and the +/- buttons are locked when FixedQuantity is set, as well as
             // while the GUI is disabled.
             ControlSetEnabled(quantityTextBox, GUIEnabled && !FixedQuantity);
-            ControlSetEnabled(incButton, GUIEnabled && !FixedQuantity);
             ControlSetEnabled(decButton, GUIEnabled && !FixedQuantity);
+            ControlSetEnabled(incButton, GUIEnabled && !FixedQuantity);
             // Next stays disabled until the entered quantity is above zero, so an empty or zero
             // entry cannot be submitted.
             ControlSetEnabled(nextButton, GUIEnabled && (quantityTextBox.Quantity > 0));
@@ -213,7 +213,7 @@ namespace FENDANIA.Client.Stock
         {
             // The click only changes the quantity while the button is enabled, which keeps
             // FixedQuantity and the disabled-GUI state in force.
-            if (incButton.Enabled)
+            if (decButton.Enabled)
                 quantityTextBox.IncQuantity(1);
         }
         /// <summary>
@@ -221,7 +221,7 @@ namespace FENDANIA.Client.Stock
         /// </summary>
         private void DecButtonClick(Object sender, EventArgs e)
         {
-            if (incButton.Enabled)
+            if (decButton.Enabled)
                 quantityTextBox.IncQuantity(-1);
         }
         private void InitializeComponent()
@@ -243,8 +243,8 @@ namespace FENDANIA.Client.Stock
             this.panel1 = new System.Windows.Forms.Panel();
             this.labelGoodsMU = new System.Windows.Forms.Label();
             this.quantityTextBox = new NumberTextBox();
-            this.incButton = new System.Windows.Forms.Button();
             this.decButton = new System.Windows.Forms.Button();
+            this.incButton = new System.Windows.Forms.Button();
             this.labelQuantityCaption = new System.Windows.Forms.Label();
             this.userFunctionButton = new System.Windows.Forms.Button();
             this.panel1.SuspendLayout();
@@ -259,8 +259,8 @@ namespace FENDANIA.Client.Stock
             this.panel1.BackColor = System.Drawing.Color.IndianRed;
             this.panel1.Controls.Add(this.quantityTextBox);
             this.panel1.Controls.Add(this.labelGoodsMU);
-            this.panel1.Controls.Add(this.incButton);
             this.panel1.Controls.Add(this.decButton);
+            this.panel1.Controls.Add(this.incButton);
             this.panel1.Controls.Add(this.labelQuantityCaption);
             this.panel1.Location = new System.Drawing.Point(3, 138);
             this.panel1.Name = "panel1";
@@ -285,27 +285,27 @@ namespace FENDANIA.Client.Stock
             // 
             // buttonPlus
             // 
-            this.decButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.decButton.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(255)), ((System.Byte)(192)));
-            this.decButton.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
-            this.decButton.Location = new System.Drawing.Point(170, 4);
-            this.decButton.Name = "buttonPlus";
-            this.decButton.Size = new System.Drawing.Size(86, 39);
-            this.decButton.TabIndex = 1;
-            this.decButton.Text = "+";
-            this.decButton.Click += new System.EventHandler(IncButtonClick);
+            this.incButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.incButton.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(255)), ((System.Byte)(192)));
+            this.incButton.Font = new System.Drawing.Font("Tahoma", 16F, System.Drawing.FontStyle.Bold);
+            this.incButton.Location = new System.Drawing.Point(170, 4);
+            this.incButton.Name = "buttonPlus";
+            this.incButton.Size = new System.Drawing.Size(86, 39);
+            this.incButton.TabIndex = 1;
+            this.incButton.Text = "+";
+            this.incButton.Click += new System.EventHandler(IncButtonClick);
             // 
             // buttonMinus
             // 
-            this.incButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.incButton.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(192)), ((System.Byte)(192)));
-            this.incButton.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
-            this.incButton.Location = new System.Drawing.Point(170, 43);
-            this.incButton.Name = "buttonMinus";
-            this.incButton.Size = new System.Drawing.Size(86, 39);
-            this.incButton.TabIndex = 2;
-            this.incButton.Text = "-";
-            this.incButton.Click += new System.EventHandler(DecButtonClick);
+            this.decButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.decButton.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(192)), ((System.Byte)(192)));
+            this.decButton.Font = new System.Drawing.Font("Tahoma", 18F, System.Drawing.FontStyle.Bold);
+            this.decButton.Location = new System.Drawing.Point(170, 43);
+            this.decButton.Name = "buttonMinus";
+            this.decButton.Size = new System.Drawing.Size(86, 39);
+            this.decButton.TabIndex = 2;
+            this.decButton.Text = "-";
+            this.decButton.Click += new System.EventHandler(DecButtonClick);
             // 
             // label2
             // 
