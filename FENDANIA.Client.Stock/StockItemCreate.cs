@@ -40,7 +40,7 @@ namespace FENDANIA.Client.Stock
 
 			this.BackColor = Color.FromArgb(255, 192, 192);
 
-			this.labelGoodsNameCaption.Text = String.Format("{0}:", Program.Core.UITexts["GoodsNameLabel"]);
+			this.labelGoodsName.Text = String.Format("{0}:", Program.Core.UITexts["GoodsNameLabel"]);
 			this.labelExpireCaption.Text = String.Format("{0}:", Program.Core.UITexts["ExpireDateLabel"]);
 			this.labelBarCodeCaption.Text = String.Format("{0}:", Program.Core.UITexts["BarCodeLabel"]);
 			this.labelChargeCaption.Text = String.Format("{0}:", Program.Core.UITexts["ChargeLabel"]);
@@ -66,9 +66,9 @@ namespace FENDANIA.Client.Stock
 
 		private void SetDataToUI()
 		{
-			// This overwrites the caption text with the goods name, replacing the "GoodsNameLabel"
-			// text set in the constructor.
-			this.labelGoodsNameCaption.Text = this.GoodsName;
+			// This overwrites the "GoodsNameLabel" text that the constructor set on this label
+			// with the goods name.
+			this.labelGoodsName.Text = this.GoodsName;
 			this.textBoxCharge.Text = this.SeriesCharge;
 			this.textBoxBarcode.Text = this.SeriesBarCode;
 			this.textBoxSerialNumber.Text = this.SeriesSerialNumber;
@@ -167,8 +167,8 @@ namespace FENDANIA.Client.Stock
 				this.textBoxBarcode = new System.Windows.Forms.TextBox();
 				this.labelBarCodeCaption = new System.Windows.Forms.Label();
 				this.panel2 = new System.Windows.Forms.Panel();
+				this.labelGoodsName = new System.Windows.Forms.Label();
 				this.labelGoodsNameCaption = new System.Windows.Forms.Label();
-				this.label1 = new System.Windows.Forms.Label();
 				this.userFunctionButton = new System.Windows.Forms.Button();
 				this.panel1.SuspendLayout();
 				this.panel2.SuspendLayout();
@@ -284,30 +284,30 @@ namespace FENDANIA.Client.Stock
 				this.panel2.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
 				this.panel2.BackColor = System.Drawing.Color.Firebrick;
+				this.panel2.Controls.Add(this.labelGoodsName);
 				this.panel2.Controls.Add(this.labelGoodsNameCaption);
-				this.panel2.Controls.Add(this.label1);
 				this.panel2.Location = new System.Drawing.Point(3, 3);
 				this.panel2.Name = "panel2";
 				this.panel2.Size = new System.Drawing.Size(632, 51);
 				// 
+				// labelGoodsName
+				// 
+				this.labelGoodsName.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
+            | System.Windows.Forms.AnchorStyles.Right)));
+				this.labelGoodsName.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Bold);
+				this.labelGoodsName.ForeColor = System.Drawing.Color.Yellow;
+				this.labelGoodsName.Location = new System.Drawing.Point(72, 6);
+				this.labelGoodsName.Name = "labelName";
+				this.labelGoodsName.Size = new System.Drawing.Size(562, 39);
+				// 
 				// labelGoodsNameCaption
 				// 
-				this.labelGoodsNameCaption.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
 				this.labelGoodsNameCaption.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Bold);
-				this.labelGoodsNameCaption.ForeColor = System.Drawing.Color.Yellow;
-				this.labelGoodsNameCaption.Location = new System.Drawing.Point(72, 6);
-				this.labelGoodsNameCaption.Name = "labelName";
-				this.labelGoodsNameCaption.Size = new System.Drawing.Size(562, 39);
-				// 
-				// label1
-				// 
-				this.label1.Font = new System.Drawing.Font("Tahoma", 11F, System.Drawing.FontStyle.Bold);
-				this.label1.ForeColor = System.Drawing.Color.White;
-				this.label1.Location = new System.Drawing.Point(5, 6);
-				this.label1.Name = "label1";
-				this.label1.Size = new System.Drawing.Size(61, 20);
-				this.label1.Text = "Název:";
+				this.labelGoodsNameCaption.ForeColor = System.Drawing.Color.White;
+				this.labelGoodsNameCaption.Location = new System.Drawing.Point(5, 6);
+				this.labelGoodsNameCaption.Name = "label1";
+				this.labelGoodsNameCaption.Size = new System.Drawing.Size(61, 20);
+				this.labelGoodsNameCaption.Text = "Název:";
 				// 
 				// userFunctionButton
 				// 
@@ -351,8 +351,8 @@ namespace FENDANIA.Client.Stock
 		private TextBox textBoxSerialNumber;
 		private Label labelSerialNumberCaption;
 		private Panel panel2;
+		private Label labelGoodsName;
 		private Label labelGoodsNameCaption;
-		private Label label1;
 		private Button userFunctionButton;
 	}
 }
