@@ -215,7 +215,7 @@ namespace FENDANIA.Client.Stock
             dataGridBatches_Click(sender, null);
             // Double click only starts processing when the Next button is enabled, which requires
             // the grid to have rows and the screen not to be busy.
-            if (buttonNext.Enabled == true) buttonNext_Click(sender, null);
+            if (buttonNext.Enabled) buttonNext_Click(sender, null);
         }
 
         private void buttonInfo_Click(object sender, System.EventArgs e)
@@ -309,7 +309,7 @@ namespace FENDANIA.Client.Stock
         {
             if (e.KeyCode == Keys.Enter)
             {
-                ProcessBarcode(textBoxBarcode.Text.ToString());
+                ProcessBarcode(textBoxBarcode.Text);
                 e.Handled = true;
             }
 
@@ -323,7 +323,7 @@ namespace FENDANIA.Client.Stock
 
             if (e.KeyCode == Keys.F11 || e.KeyValue == 126) // Tecky Dalsi na scanneru
             {
-                if (buttonNext.Enabled == true) buttonNext_Click(sender, null);
+                if (buttonNext.Enabled) buttonNext_Click(sender, null);
                 e.Handled = true;
             }
 

@@ -259,7 +259,7 @@ namespace FENDANIA.Client.Stock
 
                     // bIsPlace decides whether selection expects a position code to be scanned or
                     // works from the grid alone.
-                    if (bIsPlace == true)
+                    if (bIsPlace)
                     {
                         this.labelBarcode.Visible = true;
                         this.labelBarcode.Text = "Kód pozice:";

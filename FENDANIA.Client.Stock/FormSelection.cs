@@ -148,10 +148,10 @@ namespace FENDANIA.Client.Stock {
 						sMaximumQuantity = "1";
 					}
 
-					NumberFormatInfo format1 = new NumberFormatInfo();
-					format1.NumberDecimalDigits = 4;
-					iQuantity = Convert.ToDouble(sQuantity, format1);
-					iBatchLeftQuantity = Convert.ToDouble(sBatchLeftQuantity, format1);
+					NumberFormatInfo format = new NumberFormatInfo();
+					format.NumberDecimalDigits = 4;
+					iQuantity = Convert.ToDouble(sQuantity, format);
+					iBatchLeftQuantity = Convert.ToDouble(sBatchLeftQuantity, format);
 					// The limit starts at the requested quantity. The sMaximumQuantity and
 					// sAllowedBiggerQuantity rules below may replace it.
 					iMaxAllowedQuantity = iQuantity;
@@ -247,7 +247,7 @@ namespace FENDANIA.Client.Stock {
 					// Only receipt is checked against the remaining amount. Issue and stock-taking
 					// accept any non-zero quantity.
 					if ((quantity <= this.iBatchLeftQuantity) || (stSelectionType != eSelectionType.stIn)) {
-						this.sSelectedQuantity = this.textBoxQuantity.Text.ToString();
+						this.sSelectedQuantity = this.textBoxQuantity.Text;
 						this.DialogResult = DialogResult.OK;
 					}
 					else {
@@ -259,13 +259,13 @@ namespace FENDANIA.Client.Stock {
 						}
 						else {
 							if (sAllowedBiggerQuantity == "2") {
-								this.sSelectedQuantity = this.textBoxQuantity.Text.ToString();
+								this.sSelectedQuantity = this.textBoxQuantity.Text;
 								this.DialogResult = DialogResult.OK;
 							}
 							else {
 								if (sAllowedBiggerQuantity == "1") {
 									if (MessageBox.Show("Zadané množství je větší než je požadováno (" + this.iBatchLeftQuantity.ToString() + ")\nChcete přesto pokračovat?", "Otázka", MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes) {
-										this.sSelectedQuantity = this.textBoxQuantity.Text.ToString();
+										this.sSelectedQuantity = this.textBoxQuantity.Text;
 										this.DialogResult = DialogResult.OK;
 									}
 								}
@@ -299,7 +299,7 @@ namespace FENDANIA.Client.Stock {
 			}
 			if (e.KeyCode == Keys.F11 || e.KeyValue == 126) {
 				// F11 is ignored while Next is disabled.
-				if (this.buttonNext.Enabled == true) {
+				if (this.buttonNext.Enabled) {
 					this.buttonNext_Click(sender, null);
 					return;
 				}
@@ -313,7 +313,7 @@ namespace FENDANIA.Client.Stock {
 				textBoxQuantity.Text = textBoxQuantity.Text.Replace(",", ".");
 				return;
 			}
-			if (textBoxQuantity.Enabled == true) {
+			if (textBoxQuantity.Enabled) {
 				if (textBoxQuantity.Text != "") {
 					try {
 						NumberFormatInfo format = new NumberFormatInfo();

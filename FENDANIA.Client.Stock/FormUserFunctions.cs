@@ -371,7 +371,7 @@ namespace FENDANIA.Client.Stock
 			//
 			// buttonBack
 			//
-			this.buttonBack.Anchor = (System.Windows.Forms.AnchorStyles) AnchorStyles.Bottom | AnchorStyles.Left;
+			this.buttonBack.Anchor = AnchorStyles.Bottom | AnchorStyles.Left;
 			this.buttonBack.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(128)), ((System.Byte)(255)), ((System.Byte)(128)));
 			this.buttonBack.Location = new System.Drawing.Point(3, 415);
 			this.buttonBack.Name = "buttonBack";
@@ -382,7 +382,7 @@ namespace FENDANIA.Client.Stock
 			//
 			// buttonNext
 			//
-			this.buttonNext.Anchor = (System.Windows.Forms.AnchorStyles) AnchorStyles.Bottom | AnchorStyles.Right;
+			this.buttonNext.Anchor = AnchorStyles.Bottom | AnchorStyles.Right;
 			this.buttonNext.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(255)), ((System.Byte)(128)), ((System.Byte)(128)));
 			this.buttonNext.Location = new System.Drawing.Point(555, 415);
 			this.buttonNext.Name = "buttonNext";
@@ -393,7 +393,7 @@ namespace FENDANIA.Client.Stock
 			//
 			// buttonReload
 			//
-			this.buttonReload.Anchor = (System.Windows.Forms.AnchorStyles) AnchorStyles.Bottom | AnchorStyles.Right | AnchorStyles.Left;
+			this.buttonReload.Anchor = AnchorStyles.Bottom | AnchorStyles.Right | AnchorStyles.Left;
 			this.buttonReload.BackColor = System.Drawing.Color.FromArgb(((System.Byte)(128)), ((System.Byte)(192)), ((System.Byte)(255)));
 			this.buttonReload.Location = new System.Drawing.Point(89, 415);
 			this.buttonReload.Name = "buttonReload";
@@ -404,7 +404,7 @@ namespace FENDANIA.Client.Stock
 			//
 			// dataGridUserFunctions
 			//
-			this.dataGridUserFunctions.Anchor = (System.Windows.Forms.AnchorStyles) AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right | AnchorStyles.Bottom;
+			this.dataGridUserFunctions.Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right | AnchorStyles.Bottom;
 			this.dataGridUserFunctions.BackgroundColor = System.Drawing.Color.FromArgb(((System.Byte)(192)), ((System.Byte)(192)), ((System.Byte)(255)));
 			this.dataGridUserFunctions.DataSource = this.dataSetUserFunctions;
 			this.dataGridUserFunctions.Font = new System.Drawing.Font("Arial", 9F, System.Drawing.FontStyle.Regular);
