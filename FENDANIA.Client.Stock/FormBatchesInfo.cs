@@ -384,7 +384,7 @@ namespace FENDANIA.Client.Stock
 
                         DialogResult dResult = DialogResult.Cancel;
 
-                        CommandResponse prepareRespone = null;
+                        CommandResponse prepareResponse = null;
                         if (!string.IsNullOrEmpty(ReadBarCode))
                         {
                             CommandRequest processBarCode = Comm.comQI.CreateCommandRequest("ProcessBarCode", sFormID);
@@ -404,7 +404,7 @@ namespace FENDANIA.Client.Stock
                                     // separate PrepareBatchItem request is made below.
                                     if (processBarCode.Response.Command == "PrepareBatchItem")
                                     {
-                                        prepareRespone = processBarCode.Response;
+                                        prepareResponse = processBarCode.Response;
                                     }
                                     break;
                                 case "UserFunctions":
@@ -421,7 +421,7 @@ namespace FENDANIA.Client.Stock
                         // Reached both for a catalog or Next pick, where no barcode is read, and
                         // for a scan whose reply was not PrepareBatchItem data. The barcode, goods
                         // ID and batch item ID are all sent, and any of them may be null.
-                        if (prepareRespone == null || prepareRespone.Command != "PrepareBatchItem")
+                        if (prepareResponse == null || prepareResponse.Command != "PrepareBatchItem")
                         {
                             // vytvoření požadavku
                             CommandRequest prepareRequest = Comm.comQI.CreateCommandRequest("PrepareBatchItem", sFormID);
@@ -433,10 +433,10 @@ namespace FENDANIA.Client.Stock
                             prepareRequest.SetParam("GoodsID", ReadGoodsID);
 
                             // vykonání požadavku
-                            prepareRespone = prepareRequest.Execute();
+                            prepareResponse = prepareRequest.Execute();
                         }
 
-                        prepareRespone.SetDataSet(dataSetGoods);
+                        prepareResponse.SetDataSet(dataSetGoods);
 
                         // načtení položky zboží
                         DataRow goods = dataSetGoods.Tables["Goods"].Rows[0];
@@ -450,8 +450,8 @@ namespace FENDANIA.Client.Stock
                         sBarCodeQuantity = DataUtils.GetRowColumnValue(goods, "BarCodeQuantity");
                         bIsPlace = DataUtils.GetRowColumnValue(goods, "IsPlace") == "1";
 
-                        sBatchItemID = prepareRespone.GetParam("BatchItemID");
-                        sLeftQuantity = prepareRespone.GetParam("LeftQuantity");
+                        sBatchItemID = prepareResponse.GetParam("BatchItemID");
+                        sLeftQuantity = prepareResponse.GetParam("LeftQuantity");
 
                         // An empty batch item ID means the goods is not part of the batch. "0"
                         // refuses it, and "1" asks the user first. Any other value continues
@@ -481,9 +481,9 @@ namespace FENDANIA.Client.Stock
                             goodsRequest.SetParam("BatchID", sBatchID);
                             goodsRequest.SetParam("BatchItemID", sBatchItemID);
                             goodsRequest.SetParam("GoodsID", sGoodsID);
-                            goodsRequest.SetParam("SeriesID", prepareRespone.GetParam("SeriesID"));
-                            goodsRequest.SetParam("PlaceID", prepareRespone.GetParam("SourcePlaceID"));
-                            goodsRequest.SetParam("BarCodeQuantity", prepareRespone.GetParam("BarCodeQuantity"));
+                            goodsRequest.SetParam("SeriesID", prepareResponse.GetParam("SeriesID"));
+                            goodsRequest.SetParam("PlaceID", prepareResponse.GetParam("SourcePlaceID"));
+                            goodsRequest.SetParam("BarCodeQuantity", prepareResponse.GetParam("BarCodeQuantity"));
                             goodsRequest.SetParam("ExpireRatio", DataUtils.GetRowColumnValue(batch, "ExpireRatio"));
 
                             // vybrání zásoby
@@ -521,7 +521,7 @@ namespace FENDANIA.Client.Stock
                             {
                                 // vyzkouší jestli klient dodal ID šarže
                                 // pokud ano, pokračuje se dál
-                                sSeriesID = prepareRespone.GetParam("SeriesID");
+                                sSeriesID = prepareResponse.GetParam("SeriesID");
                                 // When the server already supplied a lot ID, that lot's data is
                                 // loaded without asking. Otherwise the user creates or enters the
                                 // lot in a dialog, and cancelling it ends processing of the item.
@@ -907,7 +907,7 @@ namespace FENDANIA.Client.Stock
         /// <summary>
         /// Podrsobně zobrazí poznámku k dokladu.
         /// </summary>
-        private void panel1_Click(object sender, System.EventArgs e)
+        private void panelInfo_Click(object sender, System.EventArgs e)
         {
             try
             {
@@ -1433,7 +1433,7 @@ namespace FENDANIA.Client.Stock
             this.panelInfo.Location = new System.Drawing.Point(3, 3);
             this.panelInfo.Name = "panelInfo";
             this.panelInfo.Size = new System.Drawing.Size(549, 34);
-            this.panelInfo.Click += new System.EventHandler(this.panel1_Click);
+            this.panelInfo.Click += new System.EventHandler(this.panelInfo_Click);
             // 
             // label2
             // 

@@ -161,7 +161,7 @@ namespace FENDANIA.Client.Stock
 			}
 		}
 
-		private void FormGoodsInfo_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FormGoodsList_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			// Key values 125 and 126 are accepted alongside F10 and F11 so either code triggers
 			// Back and Next.
@@ -698,7 +698,7 @@ namespace FENDANIA.Client.Stock
 			this.Text = "QI - Katalog zboží";
 			this.Load += new System.EventHandler(this.FormGoodsInfo_Load);
 			this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FormGoodsInfo_KeyUp);
-			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormGoodsInfo_KeyDown);
+			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormGoodsList_KeyDown);
 			((System.ComponentModel.ISupportInitialize)(this.dataSetGoods)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dataTable2)).EndInit();

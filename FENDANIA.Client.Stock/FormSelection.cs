@@ -286,7 +286,7 @@ namespace FENDANIA.Client.Stock {
 			}
 		}
 
-		private void FormBatches_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
+		private void FormSelection_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e) {
 			if (e.KeyCode == Keys.Enter) {
 				// Enter is swallowed so it does not trigger any button.
 				e.Handled = true;
@@ -761,7 +761,7 @@ namespace FENDANIA.Client.Stock {
 			this.Text = "FENDANIA - Výběr množství";
 			this.Load += new EventHandler(this.FormSelection_Load);
 			this.Closing += new CancelEventHandler(this.FormSelection_Closing);
-			this.KeyDown += new KeyEventHandler(this.FormBatches_KeyDown);
+			this.KeyDown += new KeyEventHandler(this.FormSelection_KeyDown);
 			((System.ComponentModel.ISupportInitialize)(this.dataSetSelection)).EndInit();
 			this.panelNote.ResumeLayout(false);
 			this.panel2.ResumeLayout(false);
