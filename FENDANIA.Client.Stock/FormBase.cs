@@ -258,7 +258,7 @@ namespace FENDANIA.Client.Stock
         TextBoxSetFocus(BarCodeTextBox);
         e.Handled = true;
       }
-      else if (e.KeyCode == System.Windows.Forms.Keys.F10 || e.KeyValue == 125)
+      else if (e.KeyCode == System.Windows.Forms.Keys.F10 || e.KeyCode == System.Windows.Forms.Keys.F14)
       {
         e.Handled = true;
         if (BackButton?.Enabled ?? false)
@@ -266,7 +266,7 @@ namespace FENDANIA.Client.Stock
           BackButtonClick(BackButton, e);
         }
       }
-      else if (e.KeyCode == System.Windows.Forms.Keys.F11 ||  e.KeyValue == 126)
+      else if (e.KeyCode == System.Windows.Forms.Keys.F11 || e.KeyCode == System.Windows.Forms.Keys.F15)
       {
         e.Handled = true;
         if (NextButton?.Enabled ?? false)

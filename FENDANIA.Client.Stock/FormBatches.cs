@@ -315,13 +315,13 @@ namespace FENDANIA.Client.Stock
 
             // The numeric key values are the scanner's own back and next keys, checked alongside
             // F10 and F11.
-            if (e.KeyCode == Keys.F10 || e.KeyValue == 125) // Tecky Zpet na scanneru
+            if (e.KeyCode == Keys.F10 || e.KeyCode == Keys.F14) // Tecky Zpet na scanneru
             {
                 buttonBack_Click(sender, null);
                 e.Handled = true;
             }
 
-            if (e.KeyCode == Keys.F11 || e.KeyValue == 126) // Tecky Dalsi na scanneru
+            if (e.KeyCode == Keys.F11 || e.KeyCode == Keys.F15) // Tecky Dalsi na scanneru
             {
                 if (buttonNext.Enabled) buttonNext_Click(sender, null);
                 e.Handled = true;

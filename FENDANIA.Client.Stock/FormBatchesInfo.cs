@@ -942,12 +942,12 @@ namespace FENDANIA.Client.Stock
                 ProcessBarcode(textBoxBarcode.Text, null, null);
                 e.Handled = true;
             }
-            else if (e.KeyCode == Keys.F10 || e.KeyValue == 125)
+            else if (e.KeyCode == Keys.F10 || e.KeyCode == Keys.F14)
             {
                 buttonBack_Click(sender, null);
                 e.Handled = true;
             }
-            else if (e.KeyCode == Keys.F11 || e.KeyValue == 126)
+            else if (e.KeyCode == Keys.F11 || e.KeyCode == Keys.F15)
             {
                 // Next is triggered by key only when its button is enabled, so the goods-barcode
                 // requirement cannot be bypassed from the keyboard.

@@ -314,15 +314,14 @@ namespace FENDANIA.Client.Stock
 				return;
 			}
 
-			// KeyValue 125 and 126 are the raw key codes of F14 and F15, accepted beside F10 and
-			// F11 as back and next.
-			if (e.KeyCode == Keys.F10 || e.KeyValue == 125)
+			// F14 and F15 are accepted beside F10 and F11 as back and next.
+			if (e.KeyCode == Keys.F10 || e.KeyCode == Keys.F14)
 			{
 				ButtonBackClick(sender,null);
 				return;
 			}
 
-			if (e.KeyCode == Keys.F11 || e.KeyValue == 126)
+			if (e.KeyCode == Keys.F11 || e.KeyCode == Keys.F15)
 			{
 				ButtonNextClick(sender,null);
 				return;

@@ -599,14 +599,14 @@ namespace FENDANIA.Client.Stock
 			else
 			{
 				// F10
-				if (e.KeyCode == Keys.F10 || e.KeyValue == 125)
+				if (e.KeyCode == Keys.F10 || e.KeyCode == Keys.F14)
 				{
 					this.buttonBack_Click(sender, null);
 				}
 				else
 				{
 					// F11
-					if (e.KeyCode == Keys.F11 || e.KeyValue == 126)
+					if (e.KeyCode == Keys.F11 || e.KeyCode == Keys.F15)
 					{
 						if (this.buttonNext.Enabled)
 						{

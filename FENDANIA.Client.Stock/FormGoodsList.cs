@@ -163,13 +163,13 @@ namespace FENDANIA.Client.Stock
 
 		private void FormGoodsList_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
-			// Key values 125 and 126 are accepted alongside F10 and F11 so either code triggers
+			// F14 and F15 are accepted alongside F10 and F11 so either code triggers
 			// Back and Next.
-			if (e.KeyCode == Keys.F10 || e.KeyValue == 125)
+			if (e.KeyCode == Keys.F10 || e.KeyCode == Keys.F14)
 			{
 				buttonBack_Click(sender, null);
 			}
-			else if (e.KeyCode == Keys.F11 || e.KeyValue == 126)
+			else if (e.KeyCode == Keys.F11 || e.KeyCode == Keys.F15)
 			{
 				if (buttonNext.Enabled)
 				{

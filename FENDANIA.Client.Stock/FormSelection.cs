@@ -292,12 +292,12 @@ namespace FENDANIA.Client.Stock {
 				e.Handled = true;
 				return;
 			}
-			// Key values 125 and 126 are handled as alternatives to F10 and F11.
-			if (e.KeyCode == Keys.F10 || e.KeyValue == 125) {
+			// F14 and F15 are handled as alternatives to F10 and F11.
+			if (e.KeyCode == Keys.F10 || e.KeyCode == Keys.F14) {
 				this.buttonBack_Click(sender, null);
 				return;
 			}
-			if (e.KeyCode == Keys.F11 || e.KeyValue == 126) {
+			if (e.KeyCode == Keys.F11 || e.KeyCode == Keys.F15) {
 				// F11 is ignored while Next is disabled.
 				if (this.buttonNext.Enabled) {
 					this.buttonNext_Click(sender, null);

@@ -271,11 +271,11 @@ namespace FENDANIA.Client.Stock
 
 					e.Handled = true;
 				}
-				else if ((e.KeyCode == Keys.F10) || (e.KeyValue == 125))
+				else if ((e.KeyCode == Keys.F10) || (e.KeyCode == Keys.F14))
 				{
 					buttonBack_Click(sender, null);
 				}
-				else if ((e.KeyCode == Keys.F11) || (e.KeyValue == 126))
+				else if ((e.KeyCode == Keys.F11) || (e.KeyCode == Keys.F15))
 				{
 					if (buttonNext.Enabled)
 					{
