@@ -235,7 +235,6 @@ namespace FENDANIA.Client.Stock
 
                 // tlačítka
                 buttonFinish.Visible = true;
-                buttonStock.Visible = false;
                 labelBarcode.Visible = true;
                 textBoxBarcode.Visible = true;
                 buttonNext.Visible = true;
