@@ -61,7 +61,7 @@ namespace FENDANIA.Client.Stock
 			GUIUtils.DataGridSettings(dataGridGoods);
 		}
 
-		private void FormGoodsInfo_Load(object sender, System.EventArgs e)
+		private void FormGoodsList_Load(object sender, System.EventArgs e)
 		{
 			GUIUtils.FormSetSize(this);
 			// Loads the list as soon as the form opens.
@@ -199,7 +199,7 @@ namespace FENDANIA.Client.Stock
 			GUIUtils.DataGridGoToRow(dataGridGoods);
 		}
 
-		private void FormGoodsInfo_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
+		private void FormGoodsList_KeyUp(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			// Arrow keys released while the grid has focus resync the current row through
 			// DataGridGoToRow.
@@ -696,8 +696,8 @@ namespace FENDANIA.Client.Stock
 			this.Menu = this.mainMenu1;
 			this.Name = "FormGoodsList";
 			this.Text = "QI - Katalog zboží";
-			this.Load += new System.EventHandler(this.FormGoodsInfo_Load);
-			this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FormGoodsInfo_KeyUp);
+			this.Load += new System.EventHandler(this.FormGoodsList_Load);
+			this.KeyUp += new System.Windows.Forms.KeyEventHandler(this.FormGoodsList_KeyUp);
 			this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.FormGoodsList_KeyDown);
 			((System.ComponentModel.ISupportInitialize)(this.dataSetGoods)).EndInit();
 			((System.ComponentModel.ISupportInitialize)(this.dataTable1)).EndInit();
