@@ -106,8 +106,8 @@ namespace FENDANIA.Client.Stock
             InitializeComponent();
             
             // Vzhled DAtagridu
-            GUIUtils.DataGridSettings( (DataGrid) dataGridGoods );
-            GUIUtils.DataGridSettings( (DataGrid) dataGridDetail );
+            GUIUtils.DataGridSettings( dataGridGoods );
+            GUIUtils.DataGridSettings( dataGridDetail );
 
             this.GetGoodsRequest = getGoodsRequest; 
 		}
@@ -125,16 +125,16 @@ namespace FENDANIA.Client.Stock
 		/// </summary>
         private void GUISettings(bool Enable)
         {
-            GUIUtils.ControlSetEnabled( (Control) buttonUserFunctions, Enable );
-            GUIUtils.ControlSetEnabled( (Control) buttonReload, Enable );
+            GUIUtils.ControlSetEnabled( buttonUserFunctions, Enable );
+            GUIUtils.ControlSetEnabled( buttonReload, Enable );
 
             // Next is offered only in selection mode and only when the grid has rows. When a place
             // barcode is required, the last response must also have reported the scanned code as a
             // place (bPlaceBarCode).
-            GUIUtils.ControlSetEnabled( (Control) buttonNext, 
+            GUIUtils.ControlSetEnabled( buttonNext, 
 									Enable 
                                     &&  ftFormType == eFormType.ftSelectGoods 
-                                    &&  GUIUtils.DataGridIsRecords( (DataGrid) dataGridGoods )
+                                    &&  GUIUtils.DataGridIsRecords( dataGridGoods )
                                     &&  (!bRequirePlaceBarCode || (bRequirePlaceBarCode && bPlaceBarCode))
 									);
 
@@ -219,7 +219,7 @@ namespace FENDANIA.Client.Stock
 					this.dataGridGoods.BackgroundColor = Color.FromArgb(192, 224, 255);
 					this.dataGridGoods.Location = new Point(this.dataGridGoods.Location.X, 50);
                     this.dataGridGoods.Size = new Size(this.dataGridGoods.Size.Width, this.textBoxBarcode.Location.Y- 56);
-                    this.dataGridGoods.Anchor = this.dataGridGoods.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top | AnchorStyles.Bottom;
+                    this.dataGridGoods.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top | AnchorStyles.Bottom;
 
 					this.dataGridDetail.Visible = false;
 
@@ -253,7 +253,7 @@ namespace FENDANIA.Client.Stock
 					this.dataGridGoods.BackgroundColor = Color.FromArgb(255, 192, 192);
 					this.dataGridGoods.Location = new Point(this.dataGridGoods.Location.X, 50);
                     this.dataGridGoods.Size = new Size(this.dataGridGoods.Size.Width, this.textBoxBarcode.Location.Y- 56);
-                    this.dataGridGoods.Anchor = this.dataGridGoods.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top | AnchorStyles.Bottom;
+                    this.dataGridGoods.Anchor = AnchorStyles.Left | AnchorStyles.Right | AnchorStyles.Top | AnchorStyles.Bottom;
 
 					this.dataGridDetail.Visible = false;
 
@@ -398,7 +398,7 @@ namespace FENDANIA.Client.Stock
 		}
 
         /// <summary>
-        /// Filtr položky parentChieldRows v Místech (Goods_StockItem) 
+        /// Filtr položky stockItemRows v Místech (Goods_StockItem) 
         /// na základě selekce v dataGridGoods
         /// </summary>
         private void FilterDetailTable()
@@ -411,20 +411,20 @@ namespace FENDANIA.Client.Stock
 
 				// The grid's current row index is used as the index into the Goods view, which
 				// the grid lists.
-				DataRow [] parentGoods = this.dataSetGoods.Tables["Goods"].DefaultView[this.dataGridGoods.CurrentRowIndex].Row.GetChildRows("Goods_StockItem");
-				foreach (DataRow childRow in parentGoods)
+				DataRow [] stockItemRows = this.dataSetGoods.Tables["Goods"].DefaultView[this.dataGridGoods.CurrentRowIndex].Row.GetChildRows("Goods_StockItem");
+				foreach (DataRow childRow in stockItemRows)
 				{
 					dataDetailFilter.ImportRow(childRow);
 				}
 
 				this.dataGridDetail.DataSource = GUIUtils.DataSourceSetReadOnly( dataDetailFilter );
 				
-                // With no goods row selected, the detail grid is unbound instead of showing stale
-                // items.
                 GUIUtils.DataGridGoToRow(this.dataGridDetail, 0); 
 			}
 			else
 			{
+                // With no goods row selected, the detail grid is unbound instead of showing stale
+                // items.
 				this.dataGridDetail.DataSource = null;
 				GUIUtils.DataGridGoToRow(this.dataGridDetail, -1); 
 			}
